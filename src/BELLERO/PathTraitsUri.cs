@@ -1,0 +1,10 @@
+namespace BELLERO
+{
+	public class PathTraitsUri : PathTraits
+	{
+		public PathTraitsUri():
+			base('/', false)
+		{
+		}
+	}
+}
