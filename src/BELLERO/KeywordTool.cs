@@ -62,6 +62,97 @@ namespace BELLERO
         XBUTTON2 = 0x0040
     }
 
+    [Flags]
+    public enum FOF : ushort
+    {
+        MULTIDESTFILES        = 0x0001,
+        CONFIRMMOUSE          = 0x0002,
+        SILENT                = 0x0004,
+        RENAMEONCOLLISION     = 0x0008,
+        NOCONFIRMATION        = 0x0010,
+        WANTMAPPINGHANDLE     = 0x0020,
+        ALLOWUNDO             = 0x0040,
+        FILESONLY             = 0x0080,
+        SIMPLEPROGRESS        = 0x0100,
+        NOCONFIRMMKDIR        = 0x0200,
+        NOERRORUI             = 0x0400,
+        NOCOPYSECURITYATTRIBS = 0x0800,
+        NORECURSION           = 0x1000,
+    }
+
+    [Flags]
+    public enum SFGAO : uint
+    {
+        CANCOPY       = 0x00000001,
+        CANMOVE       = 0x00000002,
+        CANLINK       = 0x00000004,
+        CANRENAME     = 0x00000010,
+        CANDELETE     = 0x00000020,
+        HASPROPSHEET  = 0x00000040,
+        LINK          = 0x00010000,
+        SHARE         = 0x00020000,
+        READONLY      = 0x00040000,
+        HIDDEN        = 0x00080000,
+        STREAM        = 0x00400000,
+        FILESYSANCESTOR = 0x10000000,
+        FOLDER        = 0x20000000,
+        FILESYSTEM    = 0x40000000,
+        HASSUBFOLDER  = 0x80000000,
+    }
+
+    public enum GWL : int
+    {
+        WNDPROC    = -4,
+        HINSTANCE  = -6,
+        HWNDPARENT = -8,
+        STYLE      = -16,
+        EXSTYLE    = -20,
+        USERDATA   = -21,
+        ID         = -12,
+    }
+
+    public enum SW : int
+    {
+        HIDE            = 0,
+        SHOWNORMAL      = 1,
+        SHOWMINIMIZED   = 2,
+        SHOWMAXIMIZED   = 3,
+        SHOWNOACTIVATE  = 4,
+        SHOW            = 5,
+        MINIMIZE        = 6,
+        SHOWMINNOACTIVE = 7,
+        SHOWNA          = 8,
+        RESTORE         = 9,
+        SHOWDEFAULT     = 10,
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct COMBOBOXINFO
+    {
+        public Int32 cbSize;
+        public RECT rcItem;
+        public RECT rcButton;
+        public Int32 stateButton;
+        public IntPtr hwndCombo;
+        public IntPtr hwndItem;
+        public IntPtr hwndList;
+    }
+
+    [ComImport]
+    [GuidAttribute("000214F2-0000-0000-C000-000000000046")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IEnumIDList
+    {
+        [PreserveSig]
+        Int32 Next(UInt32 celt, out IntPtr rgelt, out UInt32 pceltFetched);
+        [PreserveSig]
+        Int32 Skip(UInt32 celt);
+        [PreserveSig]
+        Int32 Reset();
+        [PreserveSig]
+        Int32 Clone(out IEnumIDList ppenum);
+    }
+
     /// <summary>
     /// Native layout: four 32-bit ints in this order. right and bottom are exclusive, so width =
     /// right - left: 10 and 30 give 20.

@@ -11,6 +11,9 @@ namespace BELLERO
 	public
 		class WinApi
 	{
+		public const int WM_LBUTTONUP = 0x0202;
+		public const int WM_XBUTTONDOWN = 0x020B;
+
 		[DllImport("user32.dll", CharSet=CharSet.Auto, SetLastError=true)]
 		public static extern 
 			bool	GetClientRect(IntPtr hWnd, ref RECT lpRect);

@@ -24,6 +24,7 @@ namespace KeywordTool {
 				AppInfo.RegistUrl = Properties.Resources.StringRegistUrl;
 				AppInfo.ExpiredText = Properties.Resources.StringRegistExpired;
 				AppInfo.RemainText = Properties.Resources.StringRegistRemain;
+				AppInfo.TestDays = Default.TestDays;
 				Log.OpenInApplicationData("log.txt");
 				// These two values are read and never used; reading them touches resources in two
 				// other assemblies early in start-up.
