@@ -24,9 +24,9 @@ namespace BELLERO {
 			protected Type _t;
 
 			public SmartCopyBrowserCommand(Form form, WebBrowser webBrowser) : base(form, webBrowser) {
-				// Late-bound DOM calls go through this ProgID's type. If it is not registered, _t
-				// stays null and _DoImpl does nothing.
-				_t = Type.GetTypeFromProgID("mhtmlfile");
+				// Late-bound DOM calls go through this ProgID's type. If it is not registered, or the
+				// host has no COM at all, _t stays null and _DoImpl does nothing.
+				try { _t = Type.GetTypeFromProgID("mhtmlfile"); } catch (NotImplementedException) { }
 			}
 
 			public override void DoImpl(bool exec) {

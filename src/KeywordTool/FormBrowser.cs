@@ -598,8 +598,8 @@ namespace KeywordTool
             timer.Stop();
             timer.Tick -= OnTimer;
             // The current URL is stored so that the next Load can reopen it when auto search is
-            // off.
-            Settings.Get.LastUrl = webBrowser.Url.ToString();
+            // off. With no page shown there is no URL, and the last one stays.
+            if (webBrowser.Url != null) Settings.Get.LastUrl = webBrowser.Url.ToString();
             Application.RemoveMessageFilter(messageFilter);
             messageFilter = null;
             fullscreenManager.StoreSettings(Settings.Get.BrowserWindowSetting);
