@@ -67,7 +67,13 @@ namespace BELLERO {
 				return false;
 			}
 
-			return rsa.VerifyHash(hashValue, "SHA1", pwValue);
+			// The hash is named by its OID, which every runtime takes. A signature the provider
+			// cannot even check (wrong length, empty) is refused like a wrong one.
+			try {
+				return rsa.VerifyHash(hashValue, CryptoConfig.MapNameToOID("SHA1"), pwValue);
+			} catch {
+				return false;
+			}
 		}
 
 		// パスワード生成ツールかな。

@@ -322,7 +322,7 @@ namespace KeywordTool {
                 // Only asked when there are rows and unsaved changes. An empty list closes without
                 // a prompt.
                 FormQuery dlg = new FormQuery();
-                if(dlg.QueryYesNo(this, Resources.StringQueryDirtyExit) != DialogResult.Yes) {
+                if(dlg.QueryYesNo(this, string.Format(Resources.StringQueryDirtyExit, AppInfo.DisplayName)) != DialogResult.Yes) {
                     // Anything but Yes keeps the form open. Column widths, window position and
                     // settings are then not stored either.
                     e.Cancel = true;
