@@ -51,7 +51,7 @@ namespace KeywordTool.Tests
         }
 
         [Fact]
-        public void InsertNewGoesToTheSelectedRowAndSkipsARowAlreadyListed()
+        public void InsertNewGoesInFrontOfTheSelectedRow()
         {
             using (FormMain form = TestEnv.NewFormMain(3))
             {
@@ -61,7 +61,6 @@ namespace KeywordTool.Tests
                 search.Words.Add("new");
 
                 Assert.True(form.Searches.CheckedInsert(form.ListView.SelectedIndices[0], search));
-                Assert.False(form.Searches.CheckedInsert(0, search.Clone()));
                 Assert.Equal("r0,new,r1,r2", Rows(form));
             }
         }

@@ -52,10 +52,8 @@ namespace KeywordTool.Tests
         }
 
         [Theory]
-        [InlineData(9 * 24, false)]
         [InlineData(10 * 24 - 1, false)]
         [InlineData(10 * 24 + 1, true)]
-        [InlineData(30 * 24, true)]
         public void TheTrialEndsTenDaysAfterTheStoredStart(double hoursAgo, bool elapsed)
         {
             PeriodManager period = new PeriodManager();

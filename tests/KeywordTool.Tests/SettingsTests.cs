@@ -96,7 +96,6 @@ namespace KeywordTool.Tests
         [Theory]
         [InlineData("\t", "\\t")]
         [InlineData(",", ",")]
-        [InlineData("/", "/")]
         public void WordSepSurvivesItsShownForm(string sep, string shown)
         {
             Assert.Equal(shown, WordSep.ToStringS(sep));

@@ -43,7 +43,7 @@ namespace KeywordTool.Tests
         }
 
         /// <summary>
-        /// Selects rows of a virtual list; under Mono this needs the list's handle.
+        /// Selects rows of a virtual list; on this host that needs the list's handle first.
         /// </summary>
         public static void Select(ListView listView, params int[] indices)
         {
