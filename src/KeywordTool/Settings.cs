@@ -29,11 +29,11 @@ namespace KeywordTool
         public string[] DataNames = Default.DataNames.ToArray();
         public int[] ColumnWidthes = Default.ColumnWidthes.ToArray();
         public int[] FavoriteColumnWidthes = Default.FavoriteColumnWidthes.ToArray();
-        public WindowSetting WindowSetting = Default.WindowSetting;
-        public WindowSetting InputSynonymsWindowSetting = Default.InputSynonymsWindowSetting;
-        public WindowSetting GenWindowSetting = Default.GenWindowSetting;
-        public WindowSetting BrowserWindowSetting = Default.BrowserWindowSetting;
-        public WindowSetting FavoriteWindowSetting = Default.FavoriteWindowSetting;
+        public WindowSetting WindowSetting = new WindowSetting();
+        public WindowSetting InputSynonymsWindowSetting = new WindowSetting();
+        public WindowSetting GenWindowSetting = new WindowSetting();
+        public WindowSetting BrowserWindowSetting = new WindowSetting();
+        public WindowSetting FavoriteWindowSetting = new WindowSetting();
         public string M0 { get; set; }
         public string M1 { get; set; }
         public string M2 { get; set; }

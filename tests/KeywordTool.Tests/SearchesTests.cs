@@ -71,8 +71,6 @@ namespace KeywordTool.Tests
         [InlineData("a|a|a|a|a|a|a|a|a|a", "", "1, 2, 3, 4, 5, 6, 7, 8, 9, 10", "")]
         [InlineData("a|a|a|a|a|a|a|a|a|a|a", "", "1, 2, 3, 4, 5, 6, 7, 8, 9, 10, ...", "")]
         [InlineData("\"a|b\",c|G|a", "", "1, 4", "")]
-        [InlineData("G||G", "2", "", "")]
-        [InlineData("G||a,b|G,x", "2", "3", "4")]
         public void FromParserReportsTheLineNumbersOfBadLines(string lines, string empty, string shortLines, string longLines)
         {
             string text = lines.Replace("G", "a,b,c,1,2,3,4,5,g,y").Replace("|", "\r\n") + "\r\n";

@@ -72,25 +72,16 @@ namespace KeywordTool.Tests
         {
             TestEnv.NewDataPath();
             Settings first = new Settings();
-            WindowSetting stored = first.WindowSetting;
-            try
+            using (Form form = new Form())
             {
-                using (Form form = new Form())
-                {
-                    form.Bounds = new Rectangle(10, 20, 300, 400);
-                    new FullscreenManager(form).StoreSettings(first.WindowSetting);
-                }
-
-                Settings next = new Settings();
-                next.LoadSettings(null);
-
-                Assert.Equal(Rectangle.Empty, next.WindowSetting.NormalBounds);
+                form.Bounds = new Rectangle(10, 20, 300, 400);
+                new FullscreenManager(form).StoreSettings(first.WindowSetting);
             }
-            finally
-            {
-                // Put back what a shared default would have been, for the tests that follow.
-                stored.NormalBounds = Rectangle.Empty;
-            }
+
+            Settings next = new Settings();
+            next.LoadSettings(null);
+
+            Assert.Equal(Rectangle.Empty, next.WindowSetting.NormalBounds);
         }
 
         [Theory]
