@@ -592,6 +592,8 @@ namespace KeywordTool {
                 this.searches.FromFile(dlg.FileName, null, Settings.Get.WordSep);
 
             } catch(Exception ex) {
+                // The list may repaint behind the dialog, so it takes the new size first.
+                this.listView.VirtualListSize = this.searches.Count;
                 // エラー表示。
                 new FormError().ShowDialog(this, "", ex);
             }
