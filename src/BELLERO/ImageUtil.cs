@@ -31,6 +31,7 @@ namespace BELLERO
                 ia.SetColorMatrix(cm);
 
                 g.DrawImage(src, new Rectangle(0, 0, src.Width, src.Height), 0, 0, src.Width, src.Height, GraphicsUnit.Pixel, ia);
+                ia.Dispose();
             }
             return bitmap;
         }

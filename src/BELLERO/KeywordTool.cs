@@ -9,12 +9,12 @@ using Microsoft.Win32;
 namespace BELLERO
 {
     /// <summary>
-    /// Field order and Pack = 2 must match the packing shell32 uses for this structure, because any
-    /// change moves fAnyOperationsAborted and later fields to offsets the shell does not read.
+    /// Field order and natural alignment must match the layout a 64-bit shell32 reads, because any
+    /// change moves pFrom and later fields to offsets the shell does not read.
     /// pFrom and pTo are raw pointers so the caller can pass lists that end in two null characters,
     /// which a marshalled string would not carry.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode, Pack = 2)]
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
     public struct SHFILEOPSTRUCT
     {
         public IntPtr hwnd;
@@ -479,8 +479,8 @@ namespace BELLERO.Net
         void get_endOffset(out int p);
         void get_collapsed([MarshalAs(UnmanagedType.VariantBool)] out bool p);
         void get_commonAncestorContainer([MarshalAs(UnmanagedType.Interface)] out mshtml.IHTMLDOMNode p);
-        void setStart([MarshalAs(UnmanagedType.IDispatch)] object refNode, Int64 offset);
-        void setEnd([MarshalAs(UnmanagedType.IDispatch)] object refNode, Int64 offset);
+        void setStart([MarshalAs(UnmanagedType.IDispatch)] object refNode, Int32 offset);
+        void setEnd([MarshalAs(UnmanagedType.IDispatch)] object refNode, Int32 offset);
         void setStartBefore([MarshalAs(UnmanagedType.IDispatch)] object refNode);
         void setStartAfter([MarshalAs(UnmanagedType.IDispatch)] object refNode);
         void setEndBefore([MarshalAs(UnmanagedType.IDispatch)] object refNode);

@@ -24,9 +24,10 @@ namespace BELLERO {
 	public class ShellApi {
 		public const int MAX_PATH = 260;
 		/// <summary>
-		/// 4-byte uType plus the union's largest member, a MAX_PATH byte array: 4 + 260 = 264.
+		/// uType plus the union's largest member, a MAX_PATH byte array. The union holds a pointer, so
+		/// in a 64-bit process it starts at 8 and the struct rounds up to 272; 32-bit needs only 264.
 		/// </summary>
-		public const int STRRET_SIZE = 264;	// struct STRRET
+		public const int STRRET_SIZE = 272;	// struct STRRET
 
 		// STRRETは、共用体を含んでいるため、Marshal.SizeOfで悲劇が起こる。面倒だが、アロケート用の関数を用意しておく。
 		public static IntPtr AllocStrRet(STRRET_TYPE type) {
@@ -39,7 +40,7 @@ namespace BELLERO {
 
 		// STRRETをstringに変換。オフセットの都合上、cOffと一緒に使わなければダメ。
 		public static string StrRetToString(IntPtr pstr, IntPtr pidl) {
-			// The 264-character capacity is what is passed as cchBuf.
+			// The STRRET_SIZE-character capacity is what is passed as cchBuf.
 			StringBuilder sb = new StringBuilder(STRRET_SIZE);
 			int hr = StrRetToBuf(pstr, pidl, sb, (uint)sb.Capacity);
 			if (hr != 0) {
@@ -70,7 +71,8 @@ namespace BELLERO {
 			IntPtr hInst = ApiUtil.GetInstanceHandle();
 
 			ushort resIconId;
-			IntPtr hIcon = ExtractAssociatedIcon(hInst, path, out resIconId);
+			// The shell may write the executable's path back into the buffer, so it holds MAX_PATH.
+			IntPtr hIcon = ExtractAssociatedIcon(hInst, new StringBuilder(path, MAX_PATH), out resIconId);
 			try {
 				// Icon.Cloneして Icon のハンドルを増やし
 				// ExtractAssociatedIconで増やされたIconのハンドルを除去する。
@@ -161,7 +163,7 @@ namespace BELLERO {
 		public static extern IntPtr ShellExecute(IntPtr hwnd, string lpOperation, string lpFile, string lpParameters, string lpDirectory, SW nShowCmd);
 
 		[DllImport("shell32.dll", CharSet = CharSet.Unicode)]
-		public static extern IntPtr ExtractAssociatedIcon(IntPtr hInst, string lpIconPath, out ushort lpiIcon);
+		public static extern IntPtr ExtractAssociatedIcon(IntPtr hInst, StringBuilder lpIconPath, out ushort lpiIcon);
 
 		[DllImport("shell32.dll", CharSet = CharSet.Unicode)]
 		public static extern void SHChangeNotify(SHCNE wEventId, SHCNF uFlags, IntPtr dwItem1, IntPtr dwItem2);

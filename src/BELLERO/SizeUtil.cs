@@ -453,7 +453,7 @@ namespace BELLERO {
 				if(x < left) {
 					return left-x;
 				}else if(x >= left+width) {
-					return (left+width-x)+1;
+					return (x-left-width)+1;
 				}else{
 					return 0;
 				}
@@ -512,7 +512,7 @@ namespace BELLERO {
 			case StringAlignment.Center:
 				return winPos + (winSize-srcSize)/2;
 			case StringAlignment.Far:
-				return winPos + winSize - srcSize - 1;
+				return winPos + winSize - srcSize;
 			}
 		}
 	}

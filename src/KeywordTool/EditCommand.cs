@@ -32,6 +32,7 @@ namespace KeywordTool {
 				dlg.Searches = searches;
 				dlg.Index = listView.SelectedIndices[0];
 				dlg.ShowDialog(parent);
+				dlg.Dispose();
 			}finally{
 				listView.EndUpdate();
 			}

@@ -589,9 +589,10 @@ namespace KeywordTool
 
         private void FormBrowser_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // If saving fails, the remaining cleanup and settings storage are skipped.
+            // If saving fails, the form stays open so the record can be corrected.
             if (!UpdateData())
             {
+                e.Cancel = true;
                 return;
             }
 
@@ -611,9 +612,17 @@ namespace KeywordTool
 
             // With no text on the clipboard, the label is emptied rather than keeping stale text.
             string text = "";
-            if (Clipboard.ContainsText())
+            try
             {
-                text = Clipboard.GetText();
+                if (Clipboard.ContainsText())
+                {
+                    text = Clipboard.GetText();
+                }
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                // Another program holds the clipboard open; the next tick reads it again.
+                return;
             }
             labelClipboard.Text = text;
         }

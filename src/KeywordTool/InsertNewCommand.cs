@@ -17,7 +17,9 @@ namespace KeywordTool {
 			// 挿入。
 
 			FormNew dlg = new FormNew();
-			if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK) {
+			System.Windows.Forms.DialogResult result = dlg.ShowDialog();
+			dlg.Dispose();
+			if (result != System.Windows.Forms.DialogResult.OK) {
 				return;
 			}
 

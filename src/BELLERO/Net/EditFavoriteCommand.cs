@@ -33,7 +33,9 @@ namespace BELLERO.Net {
 			FormAddFavorite dlg = new FormAddFavorite();
 			dlg.EditMode = true;
 			dlg.Favorite = favorites.Items[index].Clone() as Favorite;
-			if(dlg.ShowDialog(parent) != DialogResult.OK) {
+			DialogResult result = dlg.ShowDialog(parent);
+			dlg.Dispose();
+			if(result != DialogResult.OK) {
 				return;
 			}
 			// The item is replaced only after OK; EndUpdate sits in finally so the list is never

@@ -16,7 +16,9 @@ namespace BELLERO.Net {
 			}
 			FormAddFavorite dlg = new FormAddFavorite();
 			dlg.Favorite = new Favorite("", "");
-			if (dlg.ShowDialog(parent) != DialogResult.OK) {
+			DialogResult result = dlg.ShowDialog(parent);
+			dlg.Dispose();
+			if (result != DialogResult.OK) {
 				return;
 			}
 			// With no selection the new favourite goes at the end, otherwise before the selected row.
