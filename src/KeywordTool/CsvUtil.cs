@@ -8,7 +8,7 @@ namespace KeywordTool {
 		/// <summary>
 		/// 値を引用する
 		/// </summary>
-		public static string QuateValue(string value) {
+		public static string QuoteValue(string value) {
 			// The value is always wrapped in quotes, and any embedded quote is doubled. For
 			// example, a"b becomes "a""b".
 			StringBuilder sb = new StringBuilder();

@@ -144,7 +144,7 @@ namespace KeywordTool {
 				text.Append("\")");
 				value = text.ToString();
 			}
-			return CsvUtil.QuateValue(value);
+			return CsvUtil.QuoteValue(value);
 		}
 
 		// 列の値の書き込み

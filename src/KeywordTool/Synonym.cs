@@ -23,7 +23,7 @@ namespace KeywordTool {
 			if (str.IndexOfAny(new char[] { delimiter, '"', '\r', '\n' }) < 0) {
 				return str;
 			}
-			return CsvUtil.QuateValue(str);
+			return CsvUtil.QuoteValue(str);
 		}
 		/// <summary>
 		/// Gives the delimited line used for editing; an empty list gives "".
