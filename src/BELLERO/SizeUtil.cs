@@ -123,7 +123,7 @@ namespace BELLERO {
 		/**
 		 * 指定したポイントを正負反転する。
 		 */
-		public static Point Nagate(Point pos) {
+		public static Point Negate(Point pos) {
 			return new Point(-pos.X, -pos.Y);
 		}
 
