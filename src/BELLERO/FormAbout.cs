@@ -166,8 +166,8 @@ namespace BELLERO
             var size = this.linkLabelHomepage.GetPreferredSize(new Size(65535, 100));
             size.Width += this.linkLabelHomepage.Bounds.Left;
             var clientSize = this.ClientSize;
-            var clientSizeAreaWidth = clientSize.Width - this.buttonOK.Right;
-            size.Width += this.Width - clientSize.Width + clientSizeAreaWidth;
+            var rightGap = clientSize.Width - this.buttonOK.Right;
+            size.Width += this.Width - clientSize.Width + rightGap;
 
             // The form only grows to fit the link; it never shrinks.
             if (this.Width < size.Width)

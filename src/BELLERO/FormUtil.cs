@@ -259,7 +259,7 @@ namespace BELLERO
             {
                 // The first visible control in collection order whose Bounds contain pos wins, so
                 // pos must be given in the parent's client coordinates, like Bounds.
-                if (ctrl.Visible && ctrl.Visible && ctrl.Bounds.Contains(pos))
+                if (ctrl.Visible && ctrl.Bounds.Contains(pos))
                 {
                     return ctrl;
                 }

@@ -516,7 +516,7 @@ namespace BELLERO.Net
         void get_focusNode([MarshalAs(UnmanagedType.Interface)] out mshtml.IHTMLDOMNode p);
         void get_focusOffset(out int p);
         void get_isCollapsed([MarshalAs(UnmanagedType.VariantBool)] out bool p);
-        void collapse([MarshalAs(UnmanagedType.IDispatch)] object parentNode, int offfset);
+        void collapse([MarshalAs(UnmanagedType.IDispatch)] object parentNode, int offset);
         void collapseToStart();
         void collapseToEnd();
         void selectAllChildren([MarshalAs(UnmanagedType.IDispatch)] object parentNode);

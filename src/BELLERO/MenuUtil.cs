@@ -86,8 +86,7 @@ namespace BELLERO {
 			int value = 0;
 			for (int i = 0; i < n; i++) {
 				if (string.IsNullOrEmpty(texts[i])) {
-					var sep = new ToolStripSeparator();
-					items[i] = sep;
+					items[i] = new ToolStripSeparator();
 				}
 				else {
 					var mi = new ToolStripRadioButtonMenuItem();

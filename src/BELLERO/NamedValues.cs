@@ -11,10 +11,10 @@ namespace BELLERO
 	{
 		public void Push(string name, T value)
 		{
-			S temp = new S();
-			temp.Name = name;
-			temp.Value = value;
-			this.Add(temp);
+			S item = new S();
+			item.Name = name;
+			item.Value = value;
+			this.Add(item);
 		}
 
 		/// <summary>
@@ -23,8 +23,8 @@ namespace BELLERO
 		public int FindIndex(T value)
 		{
 			for(int i = 0; i < this.Count; ++i) {
-				S temp = this[i];
-				if(temp.Value.Equals(value)) {
+				S item = this[i];
+				if(item.Value.Equals(value)) {
 					return i;
 				}
 			}
@@ -36,8 +36,8 @@ namespace BELLERO
 		public int FindIndexByName(string name)
 		{
 			for(int i = 0; i < this.Count; ++i) {
-				S temp = this[i];
-				if(temp.Name.Equals(name)) {
+				S item = this[i];
+				if(item.Name.Equals(name)) {
 					return i;
 				}
 			}

@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 namespace BELLERO {
 	/// <summary>
-	/// Path utiliry class
+	/// Path utility class
 	/// </summary>
 	public class PathUtil {
 		#region Traits

@@ -39,7 +39,7 @@ namespace BELLERO {
 		}
 
 		/** 
-		 * 指定したサイズが全体の何%か計算する(横幅・横幅のうち、
+		 * 指定したサイズが全体の何%か計算する(横幅・縦幅のうち、
 		 * 大きい方で計算する)
 		 */
 		public static double CalcRate(Size dividend, Size divisor) {
@@ -77,9 +77,9 @@ namespace BELLERO {
 		public static bool BoundChk(ref Point pt, Rectangle rect) {
 			// The value is copied before clamping so the result is true only when Bound moved the
 			// point.
-			Point tempPt = pt;
+			Point prevPt = pt;
 			Bound(ref pt, rect);
-			return tempPt != pt;
+			return prevPt != pt;
 		}
 
 		/**
@@ -251,22 +251,22 @@ namespace BELLERO {
 		public static double FitRate(Size window, Size content) {
 			// This is the scale factor at which content just fits. Window 400x300 and content
 			// 800x300 give min(0.5, 1.0) = 0.5.
-			double a = (double)window.Width/content.Width;
-			double b = (double)window.Height/content.Height;
-			return Math.Min(a, b);
+			double widthRate = (double)window.Width/content.Width;
+			double heightRate = (double)window.Height/content.Height;
+			return Math.Min(widthRate, heightRate);
 		}
 
 		/**
 		 * サイズを調整し、あいた部分を返す(wa/sa = wb/sb)
 		 */
 		public static void FitSize(ref int wa, ref int wb, int sa, int sb, out int diff) {
-			// Keeps wa/sa = wb/sb. With wa=400, wb=300, sa=200, sb=100, sum is 200, so wb becomes
+			// Keeps wa/sa = wb/sb. With wa=400, wb=300, sa=200, sb=100, newB is 200, so wb becomes
 			// 200 and diff is 100.
-			int sum = Util.MulDivRound(wa, sb, sa);
-			if(sum <= wb) {
+			int newB = Util.MulDivRound(wa, sb, sa);
+			if(newB <= wb) {
 				// 作ったサイズよりも小さい場合はそのままつめる
-				diff = wb-sum;
-				wb = sum;
+				diff = wb-newB;
+				wb = newB;
 				return;
 			}
 			// そうでなければ、window側のサイズを狭めてつぶれた部分をつめる

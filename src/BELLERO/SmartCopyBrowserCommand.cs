@@ -21,12 +21,12 @@ namespace BELLERO {
 			private const System.Reflection.BindingFlags _set = System.Reflection.BindingFlags.SetProperty;
 			private const System.Reflection.BindingFlags _inv = System.Reflection.BindingFlags.InvokeMethod;
 
-			protected Type _t;
+			protected Type domType;
 
 			public SmartCopyBrowserCommand(Form form, WebBrowser webBrowser) : base(form, webBrowser) {
 				// Late-bound DOM calls go through this ProgID's type. If it is not registered, or the
-				// host has no COM at all, _t stays null and _DoImpl does nothing.
-				try { _t = Type.GetTypeFromProgID("mhtmlfile"); } catch (NotImplementedException) { }
+				// host has no COM at all, domType stays null and _DoImpl does nothing.
+				try { domType = Type.GetTypeFromProgID("mhtmlfile"); } catch (NotImplementedException) { }
 			}
 
 			public override void DoImpl(bool exec) {
@@ -44,7 +44,7 @@ namespace BELLERO {
 			/// node. With exec false, every check runs but the clipboard is left untouched.
 			/// </summary>
 			public void _DoImpl(bool exec) {
-				if (_t == null) {
+				if (domType == null) {
 					DebugLog("mshtmlfile == null");
 					return;
 				}
@@ -57,7 +57,7 @@ namespace BELLERO {
 					DebugLog("doc == null");
 					return;
 				}
-                object win = _t.InvokeMember("parentWindow", _get, null, doc, null);
+                object win = domType.InvokeMember("parentWindow", _get, null, doc, null);
 				if (win == null) {
 					DebugLog("win == null");
 					return;
@@ -105,7 +105,7 @@ namespace BELLERO {
                 int endPos;
 				range.get_startOffset(out startPos);
 				range.get_endOffset(out endPos);
-                string wholeText = _t.InvokeMember("nodeValue", _get, null, startNode, null) as string;
+                string wholeText = domType.InvokeMember("nodeValue", _get, null, startNode, null) as string;
                 if (string.IsNullOrEmpty(wholeText)) {
 					DebugLog("nodeValue is null or empty");
 					return;

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace BELLERO {
 	/// <summary>
-	/// String utiliry class
+	/// String utility class
 	/// </summary>
 	public class StrUtil {
 		/// <summary>

@@ -32,7 +32,7 @@ namespace BELLERO.Net {
 			// The dialog edits a clone, so cancelling leaves the stored favourite untouched.
 			FormAddFavorite dlg = new FormAddFavorite();
 			dlg.EditMode = true;
-			dlg.Favorite = favorites.Items[index].Clone() as Favorite;
+			dlg.Favorite = favorites.Items[index].Clone();
 			DialogResult result = dlg.ShowDialog(parent);
 			dlg.Dispose();
 			if(result != DialogResult.OK) {
