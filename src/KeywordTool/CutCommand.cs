@@ -46,9 +46,9 @@ namespace KeywordTool
             this.listView.SelectedIndices.CopyTo(cutIndices, 0);
 
             // カット済みのものをリセットする
-            foreach (Search ns in this.searches)
+            foreach (Search search in this.searches)
             {
-                ns.IsCut = false;
+                search.IsCut = false;
             }
 
             // Only the current selection stays marked as cut; every earlier mark was cleared just

@@ -35,7 +35,7 @@ namespace KeywordTool
             get
             {
                 var ret = new List<string>();
-                for (int i = 0; i < 5; ++i)
+                for (int i = 0; i < Search.DataCount; ++i)
                 {
                     ret.Add("");
                 }
@@ -52,15 +52,15 @@ namespace KeywordTool
             get
             {
                 var ret = new List<int>();
-                for (int i = 0; i < 3; ++i)
+                for (int i = 0; i < Search.WordCount; ++i)
                 {
                     ret.Add(100);
                 }
-                for (int i = 0; i < 5; ++i)
+                for (int i = 0; i < Search.DataCount; ++i)
                 {
                     ret.Add(80);
                 }
-                for (int i = 0; i < 2; ++i)
+                for (int i = 0; i < Search.UrlCount; ++i)
                 {
                     ret.Add(240);
                 }

@@ -513,8 +513,8 @@ namespace KeywordTool
             // and columns 3 and 4 by 2. The columns then start 0, 3, 6, 9 and 11 px to the right
             // of their initial positions, using all 13 px.
             int deltaWord = (cs.Width - initialSize.Width);
-            int deltaData = deltaWord / 5; // 各項目の増分(ピクセル)
-            int remainData = deltaWord % 5; // 余りのピクセル数
+            int deltaData = deltaWord / DataCount; // 各項目の増分(ピクセル)
+            int remainData = deltaWord % DataCount; // 余りのピクセル数
             int deltaWidth = 0; // 増分の和
 
             for (int i = 0; i < DataCount; ++i)
@@ -738,18 +738,18 @@ namespace KeywordTool
             // The menu position equals the favourite index only because favourites are inserted
             // from position 0. The separator and the fixed items come after the favourites, so
             // they fail the Count check and are ignored.
-            int futureFavorite = contextMenuStripFavorite.Items.IndexOf(
+            int indexFavorite = contextMenuStripFavorite.Items.IndexOf(
                                                         sender as ToolStripItem);
-            if (futureFavorite < 0)
+            if (indexFavorite < 0)
             {
                 return;
             }
-            if (futureFavorite >= Favorites.Get.Items.Count)
+            if (indexFavorite >= Favorites.Get.Items.Count)
             {
                 return;
             }
 
-            webBrowser.Navigate(Favorites.Get.Items[futureFavorite].Value);
+            webBrowser.Navigate(Favorites.Get.Items[indexFavorite].Value);
         }
 
         private void AddFavorite_Click(object sender, EventArgs e)

@@ -85,7 +85,7 @@ namespace KeywordTool
 			// check states are copied by index.
 			checkedListBox.Items.AddRange( synonyms.ToArray() );
 		
-			for( int i = checkedListBox.Items.Count, j = 0 ; j < i; j++ )
+			for( int count = checkedListBox.Items.Count, j = 0 ; j < count; j++ )
 				checkedListBox.SetItemChecked( j, synonyms[j].IsSelected );
 		}
 	
@@ -114,7 +114,7 @@ namespace KeywordTool
 		protected void UpdateDataList()
 		{
 			// Writes check states back by index, relying on the order set in UpdateCtrlList.
-			for( int i = checkedListBox.Items.Count, j = 0 ; j < i ; j++ )
+			for( int count = checkedListBox.Items.Count, j = 0 ; j < count ; j++ )
 				synonyms[j].IsSelected = checkedListBox.GetItemChecked( j );
 		}
 	
@@ -173,11 +173,11 @@ namespace KeywordTool
 			if( ! UpdateData() )
 				return;
 		
-			SearchGenerator sspg = new SearchGenerator();
+			SearchGenerator generator = new SearchGenerator();
 			
 			// searches is set only after validation succeeds, just before the dialog closes with
 			// OK.
-			searches = sspg.Generate( generateType, synonyms, wordCount );
+			searches = generator.Generate( generateType, synonyms, wordCount );
 			
 			this.DialogResult = DialogResult.OK;
 			this.Close();

@@ -354,10 +354,9 @@ namespace KeywordTool {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void comboBoxWordSep_TextChanged(object sender, EventArgs e) {
-            ComboBox ctrl = this.comboBoxWordSep;
             // Runs on every text change, including typing, so the setting always matches what the
             // box shows.
-            Settings.Get.WordSep = WordSep.FromStringS(ctrl.Text);
+            Settings.Get.WordSep = WordSep.FromStringS(this.comboBoxWordSep.Text);
         }
         #endregion
 

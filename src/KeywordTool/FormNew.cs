@@ -11,7 +11,7 @@ namespace KeywordTool
 		{
 			InitializeComponent();
 			// Box i supplies word i, in the same order as Search's word columns.
-			textBoxWords = new TextBox[3];
+			textBoxWords = new TextBox[Search.WordCount];
 			textBoxWords[0] = textBoxWord1;
 			textBoxWords[1] = textBoxWord2;
 			textBoxWords[2] = textBoxWord3;

@@ -18,8 +18,7 @@ namespace KeywordTool
 			
 			foreach( List<int> indexes in combi )
 			{
-				Searches temp = Generate( synonyms, indexes );
-				searches.AddRange( temp.ToArray() );
+				searches.AddRange( Generate( synonyms, indexes ).ToArray() );
 			}
 		
 			return searches;
@@ -58,7 +57,7 @@ namespace KeywordTool
 		/// </summary>
 		public Searches Generate( Searches searches, Synonym synonym )
 		{
-			Searches temp = new Searches();
+			Searches newSearches = new Searches();
 		
 			foreach( Search search in searches )
 			{
@@ -66,11 +65,11 @@ namespace KeywordTool
 				{
 					Search newSearch = search.Clone();
 					newSearch.Words.Add( word );
-					temp.Add( newSearch );
+					newSearches.Add( newSearch );
 				}
 			}
 		
-			return temp;
+			return newSearches;
 		}
 
 		/// <summary>

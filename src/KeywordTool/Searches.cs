@@ -20,7 +20,7 @@ namespace KeywordTool {
 		/// CSV ファイルからキーワードリストを作成する
 		/// </summary>
 		/// <param name="path">キーワードリスト CSV ファイルのパス</param>
-		/// <param name="encoding">エンコード方式(UTF8、ASCII、UNICODE、BigEndianUnicode、UTF32</param>
+		/// <param name="encoding">エンコード方式(UTF8、ASCII、UNICODE、BigEndianUnicode、UTF32)</param>
 		/// <param name="delimiters">区切り文字</param>
 		public void FromFile(string path, string encoding, string delimiters) {
 			// An empty or null encoding name falls back to Shift_JIS.
@@ -64,7 +64,7 @@ namespace KeywordTool {
 			// Each record is taken as up to 10 columns. Shorter records fill only the columns they
 			// have, and longer records drop every field after the tenth.
 			while (!parser.EndOfData) {
-				int max = 10;
+				int max = Search.ColCount;
 				// The line number is read before ReadFields because ReadFields moves the parser on
 				// to the next record.
 				int lineBegin = (int)parser.LineNumber;
@@ -75,14 +75,14 @@ namespace KeywordTool {
 					continue;
 				}
 				
-				if (values.Length < 10) {
+				if (values.Length < Search.ColCount) {
 					linesShort.Add(lineBegin);
 					max = values.Length;
 				}
 
-				if (values.Length > 10) {
+				if (values.Length > Search.ColCount) {
 					linesLong.Add(lineBegin);
-					max = 10;
+					max = Search.ColCount;
 				}
 
 				Search search = new Search();
